@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -95,6 +96,10 @@ namespace InterfaceQpileStops
 
         private void MenuItem_Click(object sender, RoutedEventArgs e)
         {
+            string path = Properties.Settings.Default.Logs;
+
+            if (System.IO.Directory.Exists(path))
+                System.Diagnostics.Process.Start("explorer", path);
         }
 
         private void MenuItem_Click_1(object sender, RoutedEventArgs e)
@@ -194,12 +199,12 @@ namespace InterfaceQpileStops
                         item.Lotnost = cmbx_Lotnost.Text;
                         item.TypeStops = cmbx_TypeStops.Text;
                         item.EdIzm = cmbx_EdIzm.Text;
-                        item.OtstupStopLimit = Convert.ToDouble(txbx_OtstupStopLimit.Text);
-                        item.SpredStopLimit = Convert.ToDouble(txbx_SpredStopLimit.Text);
-                        item.PATakeProfit = Convert.ToDouble(txbx_PATakeProfit.Text);
-                        item.OtstupTakeProfit = Convert.ToDouble(txbx_OtstupTakeProfit.Text);
-                        item.SpredTakeProfit = Convert.ToDouble(txbx_SpredTakeProfit.Text);
-                        item.ProfitLimitOrder = Convert.ToDouble(txbx_ProfitLimitOrder.Text);
+                        item.OtstupStopLimit = Convert.ToDouble(txbx_OtstupStopLimit.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                        item.SpredStopLimit = Convert.ToDouble(txbx_SpredStopLimit.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                        item.PATakeProfit = Convert.ToDouble(txbx_PATakeProfit.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                        item.OtstupTakeProfit = Convert.ToDouble(txbx_OtstupTakeProfit.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                        item.SpredTakeProfit = Convert.ToDouble(txbx_SpredTakeProfit.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+                        item.ProfitLimitOrder = Convert.ToDouble(txbx_ProfitLimitOrder.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                     }
                 }
             }
