@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -47,29 +48,33 @@ namespace InterfaceQpileStops.Config
 
         /// <summary>
         /// Writes the robot's file in the ANSI code page: a line of settings, then a line per
-        /// entry, fields joined by ';' and numbers with '.' as the decimal separator.
+        /// entry.
         /// </summary>
         public void SaveTXT()
         {
             Properties.Settings settings = Properties.Settings.Default;
             List<string> lines = new List<string>();
-            lines.Add(string.Join(";", settings.Logs, settings.MMVBStartSession, settings.MMVBEndSession,
+            lines.Add(Line(settings.Logs, settings.MMVBStartSession, settings.MMVBEndSession,
                 settings.FORTSStartSession, settings.FORTSEndSession, settings.FORTSStartDayKliring,
                 settings.FORTSEndDayKliring, settings.FORTSStartEveningKliring,
                 settings.FORTSEndEveningKliring, settings.IntervalBuf));
             foreach (RobotsInstrument item in MainWindow.RobotsInstruments)
             {
-                lines.Add(string.Join(";", item.Instrument, item.ClassCode, item.Run, item.AccountForts,
+                lines.Add(Line(item.Instrument, item.ClassCode, item.Run, item.AccountForts,
                     item.DepoMMVB, item.ClientCode, item.Lotnost, item.TypeStops, item.EdIzm,
-                    item.OtstupStopLimit.ToString(CultureInfo.InvariantCulture),
-                    item.SpredStopLimit.ToString(CultureInfo.InvariantCulture),
-                    item.PATakeProfit.ToString(CultureInfo.InvariantCulture),
-                    item.OtstupTakeProfit.ToString(CultureInfo.InvariantCulture),
-                    item.SpredTakeProfit.ToString(CultureInfo.InvariantCulture),
-                    item.ProfitLimitOrder.ToString(CultureInfo.InvariantCulture)));
+                    item.OtstupStopLimit, item.SpredStopLimit, item.PATakeProfit,
+                    item.OtstupTakeProfit, item.SpredTakeProfit, item.ProfitLimitOrder));
             }
             Directory.CreateDirectory(settings.Config);
             File.WriteAllLines(PathOf("History.txt"), lines, Encoding.Default);
+        }
+
+        /// <summary>
+        /// Joins the fields by ';', numbers with '.' as the decimal separator whatever the culture.
+        /// </summary>
+        private static string Line(params object[] fields)
+        {
+            return string.Join(";", fields.Select(field => Convert.ToString(field, CultureInfo.InvariantCulture)));
         }
     }
 }
