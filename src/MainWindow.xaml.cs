@@ -176,7 +176,7 @@ namespace InterfaceQpileStops
         /// <summary>
         /// Copies the form back into the entry whose newGuid matches the selected row. Fields are
         /// assigned in order, so if a numeric box does not parse, the fields after it keep their
-        /// old values. The history is written anyway, because saving comes after the catch.
+        /// old values; the user is told and the history is not written.
         /// </summary>
         private void btn_Save_Click(object sender, RoutedEventArgs e)
         {
@@ -208,9 +208,14 @@ namespace InterfaceQpileStops
                     }
                 }
             }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+            {
+                MessageBox.Show("В числовом поле не число. История не сохранена.");
+                return;
+            }
             catch { }
 
-            // Both history writes run on every click, even when nothing was copied.
+            // Both history writes run unless a number failed to parse, even when nothing was copied.
             history.SaveTXT();
             history.Save();
         }
