@@ -27,7 +27,7 @@ namespace InterfaceQpileStops
         /// Holds the entry currently selected in the grid. Entries are matched to it by newGuid
         /// rather than by reference.
         /// </summary>
-        public RobotsInstrument tmpRobotisntrument = new RobotsInstrument();
+        public RobotsInstrument tmpRobotsInstrument = new RobotsInstrument();
 
         History history = new History();
 
@@ -184,11 +184,11 @@ namespace InterfaceQpileStops
             {
                 // If no row is selected this is null, the loop throws on the first comparison, and
                 // the exception is swallowed.
-                tmpRobotisntrument = (RobotsInstrument)dataGrid1.SelectedItem;
+                tmpRobotsInstrument = (RobotsInstrument)dataGrid1.SelectedItem;
 
                 foreach (var item in RobotsInstruments)
                 {
-                    if (item.newGuid == tmpRobotisntrument.newGuid)
+                    if (item.newGuid == tmpRobotsInstrument.newGuid)
                     {
                         item.Instrument = txbx_instrument.Text;
                         item.ClassCode = cmbx_Classcode.Text;
@@ -266,11 +266,11 @@ namespace InterfaceQpileStops
         {
             try
             {
-                tmpRobotisntrument = (RobotsInstrument)((DataGrid)sender).SelectedItem;
+                tmpRobotsInstrument = (RobotsInstrument)((DataGrid)sender).SelectedItem;
 
                 foreach (var item in RobotsInstruments)
                 {
-                    if (item.newGuid == tmpRobotisntrument.newGuid)
+                    if (item.newGuid == tmpRobotsInstrument.newGuid)
                     {
                         txbx_instrument.Text = item.Instrument;
                         // Setting Text on a combo box selects the matching list item. A stored
@@ -300,11 +300,11 @@ namespace InterfaceQpileStops
             try
             {
                 // A null selection ends the handler silently through the catch.
-                tmpRobotisntrument = (RobotsInstrument)dataGrid1.SelectedItem;
+                tmpRobotsInstrument = (RobotsInstrument)dataGrid1.SelectedItem;
 
                 foreach (var item in RobotsInstruments)
                 {
-                    if (item.newGuid == tmpRobotisntrument.newGuid)
+                    if (item.newGuid == tmpRobotsInstrument.newGuid)
                         RobotsInstruments.Remove(item);
                 }
             }
