@@ -112,7 +112,7 @@ namespace InterfaceQpileStops
         /// Enables only the inputs that the chosen stop type uses. Values in disabled boxes are
         /// kept and are still saved.
         /// </summary>
-        private void textBox9_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void cmbx_TypeStops_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (((ComboBox)sender).SelectedValue != null)
             {
